@@ -4,7 +4,6 @@
  * EmptyStringGuidConverter, and Name is editable.
  */
 using System;
-using act.web.api.models.Associations;
 using Act.SDK.Mapping.Attributes;
 using Newtonsoft.Json;
 

@@ -1,106 +1,66 @@
-/*
- * Maps the SDK's opportunity Product record to an API model whose edits can be tracked. The
- * editable fields Name, Cost, ItemNumber and Price keep private backing fields, and each setter
- * stores the value and then calls the inherited NotifyPropertyChanged with a lambda that names the
- * property. ID, CreateDate and EditDate are plain auto-properties marked Read in their
- * DirectMapProperty, so setting them raises no notification.
- */
-using System;
-using System.Linq.Expressions;
 using Act.Framework;
-using Newtonsoft.Json;
-using Act.SDK.Mapping.Attributes;
-using Act.SDK.Mapping;
 using Act.Framework.Opportunities;
+using Act.SDK.Mapping;
+using Act.SDK.Mapping.Attributes;
+using Newtonsoft.Json;
+using System;
 
 namespace act.web.api.models.Products
 {
+    /// <summary>
+    /// Maps to and from the SDK product record; setters on the mapped editable fields raise change
+    /// notifications so only edited values are treated as changed.
+    /// </summary>
     [FromSDKEntity(typeof(Act.Framework.Opportunities.Product))]
-    public class Product: DeltaBase<Product>
+    public class Product : DeltaBase<Product>
     {
+        private string name;
+        private decimal cost;
+        private string itemNumber;
+        private decimal price;
+
         /// <summary>
-        ///     Unique Identifier
+        /// The record's ID, create and edit dates are only written back when non-zero, so an empty
+        /// value in a request never overwrites them.
         /// </summary>
-        [DirectMapProperty("ID", PropertyMode.Read)]
+        [DirectMapProperty("ID", PropertyMode.SetOnlyExceptZero)]
         [JsonConverter(typeof(EmptyStringGuidConverter))]
         public Guid ID { get; set; }
 
-        private string name;
-        /// <summary>
-        ///     Name
-        /// </summary>
-        [DirectMapProperty("Name", PropertyMode.Edit)]
+        [DirectMapProperty("Name", PropertyMode.GetSet)]
         public string Name
         {
             get { return name; }
-            // The setter writes the field before calling NotifyPropertyChanged, and it makes the
-            // call on every assignment, even when the value is unchanged.
-            set
-            {
-                name = value;
-                NotifyPropertyChanged(p => p.Name);
-            }
+            // The notification names the property by expression, so a rename keeps the
+            // changed-field tracking in step.
+            set { name = value; NotifyPropertyChanged(p => p.Name); }
         }
 
-        private decimal cost;
-        /// <summary>
-        ///     Unit Cost
-        /// </summary>
-        [DirectMapProperty("Cost", PropertyMode.Edit)]
+        [DirectMapProperty("Cost", PropertyMode.GetSet)]
         public decimal Cost
         {
-            // Cost and Price are non-nullable decimals, so a product with no cost set reads 0,
-            // unlike the nullable dates.
             get { return cost; }
-            set
-            {
-                cost = value;
-                NotifyPropertyChanged(p => p.Cost);
-            }
+            set { cost = value; NotifyPropertyChanged(p => p.Cost); }
         }
 
-        /// <summary>
-        ///     The create date of this record in the current user's time zone.
-        /// </summary>
-        [DirectMapProperty("CreateDate", PropertyMode.Read)]
+        [DirectMapProperty("CreateDate", PropertyMode.SetOnlyExceptZero)]
         public DateTime? CreateDate { get; set; }
 
-        /// <summary>
-        ///     The last modify date of this record in the current user's time zone.
-        /// </summary>
-        [DirectMapProperty("EditDate", PropertyMode.Read)]
+        [DirectMapProperty("EditDate", PropertyMode.SetOnlyExceptZero)]
         public DateTime? EditDate { get; set; }
 
-        private string itemNumber;
-        /// <summary>
-        ///     Item #
-        /// </summary>
-        [DirectMapProperty("ItemNumber", PropertyMode.Edit)]
+        [DirectMapProperty("ItemNumber", PropertyMode.GetSet)]
         public string ItemNumber
         {
-            // ItemNumber is stored as given, and null or empty strings are accepted without
-            // checks.
             get { return itemNumber; }
-            set
-            {
-                itemNumber = value;
-                NotifyPropertyChanged(p => p.ItemNumber);
-            }
+            set { itemNumber = value; NotifyPropertyChanged(p => p.ItemNumber); }
         }
 
-        private decimal price;
-        /// <summary>
-        ///     Price
-        /// </summary>
-        [DirectMapProperty("Price", PropertyMode.Edit)]
+        [DirectMapProperty("Price", PropertyMode.GetSet)]
         public decimal Price
         {
             get { return price; }
-            set
-            {
-                price = value;
-                NotifyPropertyChanged(p => p.Price);
-            }
+            set { price = value; NotifyPropertyChanged(p => p.Price); }
         }
     }
 }

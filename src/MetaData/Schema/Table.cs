@@ -1,64 +1,63 @@
-/*
- * Describes one schema table of the contact database as read from the SDK's MetaData Table entity.
- * Each property takes its value from the SDK member named in its DirectMapProperty attribute, all
- * of them marked Inbound, and the class holds no logic of its own.
- */
-using Act.SDK.Mapping;
-using Act.SDK.Mapping.Attributes;
-using Act.Framework.MetaData;
 using System;
+using Act.Framework.MetaData;
+using Act.SDK.Mapping.Attributes;
 
 namespace act.web.api.models.MetaData.Schema
 {
+    /// <summary>
+    /// Read-only view of an SDK schema table; every mapped property is ReadOnly, so values flow
+    /// from the SDK to this model and never back.
+    /// </summary>
     [FromSDKEntity(typeof(Act.Framework.MetaData.Table))]
     public class Table
     {
         /// <summary>
-        /// Mapped names are the SDK's member names, not this class's, so Id is filled from TableID;
-        /// renaming a property here does not change its source.
+        /// The SDK property is TableID, so the JSON name Id differs from the source name.
         /// </summary>
-        [DirectMapProperty("TableID" , PropertyMode.Inbound)]
+        [DirectMapProperty("TableID", PropertyMode.ReadOnly)]
         public Guid Id { get; set; }
 
-        [DirectMapProperty("Name", PropertyMode.Inbound)]
+        [DirectMapProperty("Name", PropertyMode.ReadOnly)]
         public string Name { get; set; }
 
-        [DirectMapProperty("DisplayName", PropertyMode.Inbound)]
+        [DirectMapProperty("DisplayName", PropertyMode.ReadOnly)]
         public string DisplayName { get; set; }
 
-        [DirectMapProperty("EntityID", PropertyMode.Inbound)]
+        [DirectMapProperty("EntityID", PropertyMode.ReadOnly)]
         public Guid EntityId { get; set; }
 
-        [DirectMapProperty("IsCustom", PropertyMode.Inbound)]
+        [DirectMapProperty("IsCustom", PropertyMode.ReadOnly)]
         public bool IsCustom { get; set; }
 
-        [DirectMapProperty("IsDefineField", PropertyMode.Inbound)]
+        [DirectMapProperty("IsDefineField", PropertyMode.ReadOnly)]
         public bool IsDefineField { get; set; }
 
-        [DirectMapProperty("IsDisplayed", PropertyMode.Inbound)]
+        [DirectMapProperty("IsDisplayed", PropertyMode.ReadOnly)]
         public bool IsDisplayed { get; set; }
 
-        [DirectMapProperty("IsPrimary", PropertyMode.Inbound)]
+        [DirectMapProperty("IsPrimary", PropertyMode.ReadOnly)]
         public bool IsPrimary { get; set; }
 
-        [DirectMapProperty("TableType", PropertyMode.Inbound)]
+        /// <summary>
+        /// Serialized as the SDK enum TableTypeNum, so the enum's numeric values become part of the
+        /// wire contract.
+        /// </summary>
+        [DirectMapProperty("TableType", PropertyMode.ReadOnly)]
         public TableTypeNum TableType { get; set; }
 
         /// <summary>
-        /// The mapped name is spelled CreateUserid, as EditUserid is below; keep each string
-        /// exactly as written when editing.
+        /// Mapped from "CreateUserid"; the casing of the SDK name differs from the property name.
         /// </summary>
-        [DirectMapProperty("CreateUserid", PropertyMode.Inbound)]
+        [DirectMapProperty("CreateUserid", PropertyMode.ReadOnly)]
         public Guid CreateUserID { get; set; }
 
-        [DirectMapProperty("CreateDate", PropertyMode.Inbound)]
+        [DirectMapProperty("CreateDate", PropertyMode.ReadOnly)]
         public DateTime CreateDate { get; set; }
 
-        [DirectMapProperty("EditUserid", PropertyMode.Inbound)]
+        [DirectMapProperty("EditUserid", PropertyMode.ReadOnly)]
         public Guid EditUserID { get; set; }
 
-        [DirectMapProperty("EditDate", PropertyMode.Inbound)]
+        [DirectMapProperty("EditDate", PropertyMode.ReadOnly)]
         public DateTime EditDate { get; set; }
-        
     }
 }
