@@ -17,22 +17,22 @@ namespace act.web.api.models.Opportunities
         public bool? RelatedEntitiesResolver { get; set; }
 
         /// <summary>
-        /// Each of the three ShouldSerialize methods returns RelatedEntitiesResolver as is, so
-        /// null, true and false pass straight through.
+        /// Each of the three ShouldSerialize methods leaves its list out of the JSON only when
+        /// RelatedEntitiesResolver is false; null and true keep it.
         /// </summary>
-        public bool? ShouldSerializeCompanies()
+        public bool ShouldSerializeCompanies()
         {
-            return RelatedEntitiesResolver;
+            return RelatedEntitiesResolver != false;
         }
 
-        public bool? ShouldSerializeContacts()
+        public bool ShouldSerializeContacts()
         {
-            return RelatedEntitiesResolver;
+            return RelatedEntitiesResolver != false;
         }
 
-        public bool? ShouldSerializeGroups()
+        public bool ShouldSerializeGroups()
         {
-            return RelatedEntitiesResolver;
+            return RelatedEntitiesResolver != false;
         }
 
         [DirectMapProperty("RecordManagerID", PropertyMode.Read)]
