@@ -25,6 +25,7 @@ namespace act.web.api.models.Tests
                 Errors(Read<Note>("{'NoteText':'x','Groups':[]}")));
             Assert.Empty(Errors(Read<History>("{'Groups':[],'Contacts':" + OneContact + "}")));
             Assert.Empty(Errors(Read<ActivityOccurrence>("{'Subject':'Call'}")));
+            Assert.Empty(Errors(Read<ActivitySeriesWithContacts>("{'NewContacts':[]}")));
             Assert.Empty(Errors(Read<ActivitySeriesWithContacts>("{'Contacts':[],'NewContacts':[{'FullName':'Ann Lee','EmailAddress':'ann@example.com'}]}")));
         }
 
