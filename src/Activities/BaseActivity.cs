@@ -152,9 +152,9 @@ namespace act.web.api.models.Activities
                 // Removes an empty placeholder title element from HTML input; a null value stays
                 // null.
                 value = value?.Replace("<title>Untitled</title>", string.Empty);
-                // The source format is read from the text already stored, not from the incoming
-                // value, and the new value is converted from that format into Transform.
-                var source = DocumentConverter.ContentFormat(details, Transform);
+                // The source format is read from the incoming value, and the new value is
+                // converted from that format into Transform.
+                var source = DocumentConverter.ContentFormat(value, Transform);
                 if(source != Transform)
                     details = DocumentConverter.Convert(source, Transform, value);
                 else

@@ -87,9 +87,9 @@ namespace act.web.api.models.Histories
 			{
 				//A bug in the SDK / SoftObject puts a null title that is harmful in some cases, so we remove it on read
 				value = value?.Replace("<title>Untitled</title>", string.Empty);
-				// The source format comes from the text already stored. The incoming value is
-				// converted from that format into Transform.
-				var source = DocumentConverter.ContentFormat(details, Transform);
+				// The source format comes from the incoming value, which is converted from that
+				// format into Transform.
+				var source = DocumentConverter.ContentFormat(value, Transform);
 				if (source != Transform)
 				{
 					details = DocumentConverter.Convert(source, Transform, value);

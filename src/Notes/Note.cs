@@ -83,9 +83,9 @@ namespace act.web.api.models.Notes
 			{
 				//A bug in the SDK / SoftObject puts a null title that is harmful in some cases, so we remove it on read
 				value = value?.Replace("<title>Untitled</title>", string.Empty);
-				// The format is detected from the current stored text, not from the incoming
-				// value, and the new value is then converted as though it were in that format.
-				var source = DocumentConverter.ContentFormat(noteText, Transform);
+				// The format is detected from the incoming value, and the new value is then
+				// converted from that format.
+				var source = DocumentConverter.ContentFormat(value, Transform);
 				if (source != Transform)
 				{
 					noteText = DocumentConverter.Convert(source, Transform, value);

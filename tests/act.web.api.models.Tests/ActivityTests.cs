@@ -120,6 +120,10 @@ namespace act.web.api.models.Tests
             series.SetTransformation(DetailFormats.PlainText);
             series.Details = "Call back 5 < 6";
             Assert.Equal("Call back 5 < 6", series.Details);
+            var edited = new ActivitySeries { Details = "<p>Old</p>" };
+            edited.SetTransformation(DetailFormats.PlainText);
+            edited.Details = "Type &amp; for an ampersand";
+            Assert.Equal("Type &amp; for an ampersand", edited.Details);
 
             Assert.Equal("<html><p>Hi</p></html>", new History { Details = "<html><title>Untitled</title><p>Hi</p></html>" }.Details);
             Assert.Equal("<p>Hi</p>", new Note { NoteText = "<title>Untitled</title><p>Hi</p>" }.NoteText);
