@@ -15,7 +15,7 @@ namespace act.web.api.models.MarketingAutomation
         /// and string, Guid.Empty for the plain Guids, false for the flags and DateTime.MinValue
         /// for CreateDate.
         /// </summary>
-        public Nullable<Guid> CampaignId { get; set; } = (Guid?)null;
+        public Nullable<Guid> CampaignId { get; set; } = null;
         
         public Guid CampaignEmailId { get; set; } = Guid.Empty;
         
@@ -26,7 +26,7 @@ namespace act.web.api.models.MarketingAutomation
         /// <summary>
         /// Clicks and Opens are counts held as int?, so a null count stays distinct from zero.
         /// </summary>
-        public Nullable<int> Clicks { get; set; } = (int?)null;
+        public Nullable<int> Clicks { get; set; } = null;
         
         public DateTime CreateDate { get; set; } = default(DateTime);
         
@@ -34,11 +34,11 @@ namespace act.web.api.models.MarketingAutomation
         
         public string CreatorName { get; set; } = null;
         
-        public Nullable<DateTime> EditDate { get; set; } = (DateTime?)null;
+        public Nullable<DateTime> EditDate { get; set; } = null;
         
         public string EditorName { get; set; } = null;
         
-        public Nullable<Guid> EditUserId { get; set; } = (Guid?)null;
+        public Nullable<Guid> EditUserId { get; set; } = null;
         
         public bool HasComplained { get; set; } = false;
         
@@ -50,25 +50,25 @@ namespace act.web.api.models.MarketingAutomation
         
         public string JumpToURL { get; set; } = null;
         
-        public Nullable<DateTime> LastClickDate { get; set; } = (DateTime?)null;
+        public Nullable<DateTime> LastClickDate { get; set; } = null;
         
         public string ManagerName { get; set; } = null;
         
         public Guid ManageUserId { get; set; } = Guid.Empty;
         
-        public Nullable<System.DateTime> OpenDate { get; set; } = (DateTime?)null;
+        public Nullable<System.DateTime> OpenDate { get; set; } = null;
         
-        public Nullable<int> Opens { get; set; } = (int?)null;
+        public Nullable<int> Opens { get; set; } = null;
         
         public string RecipientEmail { get; set; } = null;
         
-        public Nullable<System.DateTime> SendDate { get; set; } = (DateTime?)null;
+        public Nullable<System.DateTime> SendDate { get; set; } = null;
         
         public string SenderEmail { get; set; } = null;
         
         public string SubjectLine { get; set; } = null;
         
-        public Nullable<byte> TypeEnum { get; set; } = (byte?)null;
+        public Nullable<byte> TypeEnum { get; set; } = null;
         
         public string Url { get; set; } = null;
     }

@@ -43,23 +43,23 @@ namespace act.web.api.models.MarketingAutomation
         
         public string JumpUrl { get; set; } = null;
         
-        public Nullable<DateTime> SendDate { get; set; } = (DateTime?)null;
+        public Nullable<DateTime> SendDate { get; set; } = null;
         
-        public Nullable<bool> Opens { get; set; } = (bool?)null;
+        public Nullable<bool> Opens { get; set; } = null;
         
-        public Nullable<DateTime> OpenDate { get; set; } = (DateTime?)null;
+        public Nullable<DateTime> OpenDate { get; set; } = null;
         
-        public Nullable<bool> Clicks { get; set; } = (bool?)null;
+        public Nullable<bool> Clicks { get; set; } = null;
         
-        public Nullable<DateTime> ClickDate { get; set; } = (DateTime?)null;
+        public Nullable<DateTime> ClickDate { get; set; } = null;
         
-        public Nullable<bool> Bounced { get; set; } = (bool?)null;
+        public Nullable<bool> Bounced { get; set; } = null;
         
-        public Nullable<bool> Unsubscribed { get; set; } = (bool?)null;
+        public Nullable<bool> Unsubscribed { get; set; } = null;
 
-        public Nullable<bool> Complained { get; set; } = (bool?)null;
+        public Nullable<bool> Complained { get; set; } = null;
 
-        public Nullable<bool> IsPrivate { get; set; } = (bool?)null;
+        public Nullable<bool> IsPrivate { get; set; } = null;
 
     }
 }

@@ -8,7 +8,7 @@ namespace act.web.api.models.Tasks
     /// </summary>
     public class ClearResultType
     {
-        public ClearResultType() { Id = new int?(); }
+        public ClearResultType() { Id = null; }
         public int? Id { get; set; }
         public string Name { get; set; }
     }
@@ -21,7 +21,7 @@ namespace act.web.api.models.Tasks
         public ClearTaskHistory()
         {
             // Details are copied into the history unless the client sends false.
-            IncludeDetailsToHistory = new Nullable<bool>(true);
+            IncludeDetailsToHistory = true;
         }
 
         /// <summary>
