@@ -40,10 +40,9 @@ namespace act.web.api.models
 
 		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
 		{
-			var guidValue = Guid.Empty;
 			// On writing, Guid.Empty is sent as an empty string, so an empty identifier keeps the
 			// same form when it is read back.
-			if (guidValue.Equals(value))
+			if (Guid.Empty.Equals(value))
 			{
 				writer.WriteValue("");
 			}
