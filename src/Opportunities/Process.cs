@@ -89,14 +89,14 @@ namespace act.web.api.models.Opportunities
       [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
       public List<Stage> Stages
       {
-         get => this.stage;
+         get => this.stages;
          set
          {
-            this.stage = value;
+            this.stages = value;
             this.NotifyPropertyChanged(p => p.Stages);
          }
       }
-      private List<Stage> stage;
+      private List<Stage> stages;
 
       #endregion Properties
       #region Constructors
